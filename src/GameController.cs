@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class GameController : MonoBehaviour
+{
+    public static int TotalEnemies;
+    public static float timeCount;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MineDefuse : MonoBehaviour
+{
+    public static bool bombCheck;
+}

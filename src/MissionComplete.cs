@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class MissionComplete : MonoBehaviour
+{
+    public static int timeBonus;
+    public static int missionCompleteBonus;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class SliderController : MonoBehaviour
+{
+    public static bool dogSelection;
+}
