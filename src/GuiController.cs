@@ -518,18 +518,17 @@ public class GuiController : MonoBehaviour
 
             string temp = null;
             // The timer is split into minutes and seconds after truncation to int, so 125.7
-            // becomes "02:05"; a leading "0" is always prefixed to the minutes, so ten or more
-            // minutes show three digits, e.g. 615 becomes "010:15".
+            // becomes "02:05"; minutes show two digits, so 615 becomes "10:15".
             int sec = (int)GameController.timeCount % 60;
             int min = (int)GameController.timeCount / 60;
             if (sec < 10)
             {
-                temp = "0" + min + ":0" + sec;
+                temp = min.ToString("00") + ":0" + sec;
             }
 
             else
             {
-                temp = "0" + min + ":" + sec;
+                temp = min.ToString("00") + ":" + sec;
             }
 
             timeText.text = temp;
@@ -637,8 +636,9 @@ public class GuiController : MonoBehaviour
             {
                 Time.timeScale = 1;
                 // "Next" reloads the current level instead of a different scene, so the next
-                // mission has to be chosen through stored state such as the SelectLevel key.
+                // mission is chosen by advancing the SelectLevel key.
                 loadingPanel.SetActive(true);
+                PlayerPrefs.SetInt("SelectLevel", PlayerPrefs.GetInt("SelectLevel") + 1);
 
                 Application.LoadLevel(Application.loadedLevel);
 
@@ -674,8 +674,7 @@ public class GuiController : MonoBehaviour
             else
             {
                 CloseDialogue();
-                // When no ad is ready, VideoNotShow is invoked by name after two seconds, so the
-                // method must exist on this component or nothing happens.
+                // When no ad is ready, VideoNotShow closes the watch-video dialog two seconds later.
                 Invoke("VideoNotShow", 2);
             }
         }
@@ -743,7 +742,11 @@ public class GuiController : MonoBehaviour
         }
     }
 
-   
+    void VideoNotShow()
+    {
+        gos_WatchVideo.SetActive(false);
+        isWatchVideoShown = false;
+    }
 
     public void Congratulaion()
     {
