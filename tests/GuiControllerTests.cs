@@ -1,6 +1,7 @@
 // Each test plays a job of GuiController through the example's scene, as the example joins them.
 // The engine's state is static, so the tests run one at a time.
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -28,5 +29,101 @@ public class GuiControllerTests
         Assert.Equal(1, Time.timeScale);
         Program.Step("wait 15");
         Assert.False(Program.gui.SettingPanel.activeSelf);
+    }
+
+    [Fact]
+    public void HudShowsBonusesCoinsTimerAndEnemiesKilled()
+    {
+        Program.LoadLevel();
+        MissionComplete.timeBonus = 120;
+        MissionComplete.missionCompleteBonus = 500;
+        PlayerPrefs.SetInt("TotalCoins", 900);
+        GameController.timeCount = 125.7f;
+        foreach (GameObject enemy in GameObject.FindGameObjectsWithTag("Flash")[..3])
+            enemy.SetActive(false);
+        Program.Step("wait 0");
+        Assert.Equal("120", Program.gui.timeBonusText.text);
+        Assert.Equal("500", Program.gui.missionBonusText.text);
+        Assert.Equal("900", Program.gui.totalScoreText.text);
+        Assert.Equal("10/3", Program.gui.enemiesText.text);
+        Assert.Equal("02:05", Program.gui.timeText.text);
+        Assert.NotEqual(Color.red, Program.gui.timeText.color);
+
+        GameController.timeCount = 615;
+        Program.Step("wait 0");
+        Assert.Equal("10:15", Program.gui.timeText.text);
+        GameController.timeCount = 9;
+        Program.Step("wait 0");
+        Assert.Equal("00:09", Program.gui.timeText.text);
+        Assert.Equal(Color.red, Program.gui.timeText.color);
+    }
+
+    [Fact]
+    public void NavigationReloadsTheLevelOrLoadsTheMenu()
+    {
+        Program.LoadLevel();
+        GuiController level = Program.gui;
+        Program.Step("Pause");
+        Program.Step("Restart");
+        Assert.NotSame(level, Program.gui);
+        Assert.Equal(1, Time.timeScale);
+
+        SliderController.dogSelection = true;
+        GuiController.gameOver = true;
+        Program.Step("wait 0");
+        Assert.Equal("Menu", Program.Step("Menu"));
+        Assert.False(SliderController.dogSelection);
+        Assert.True(Program.gui.loadingPanel.activeSelf);
+
+        PlayerPrefs.SetInt("SelectLevel", 3);
+        Program.LoadLevel();
+        GuiController.missionComplete = true;
+        Program.Step("wait 0");
+        Program.Step("wait 1");
+        Assert.Equal("Menu", Program.Step("DogSelection"));
+        Assert.True(SliderController.dogSelection);
+        Assert.Equal("Menu", PlayerSelection_Script.loadedLevelName);
+
+        Program.LoadLevel();
+        level = Program.gui;
+        GuiController.missionComplete = true;
+        Program.Step("wait 0");
+        Program.Step("wait 1");
+        Program.Step("Next");
+        Assert.Equal(4, PlayerPrefs.GetInt("SelectLevel"));
+        Assert.True(level.loadingPanel.activeSelf);
+        Assert.NotSame(level, Program.gui);
+    }
+
+    [Fact]
+    public void WatchVideoRewardsAFinishedAdOnly()
+    {
+        Program.LoadLevel();
+        int ammo = GuiController.gunAmmo;
+        Advertisement.result = ShowResult.Skipped;
+        Program.Step("WatchVideo");
+        Assert.True(Program.gui.gos_WatchVideo.activeSelf);
+        Assert.False(Program.gui.gos_Cong.activeSelf);
+        Advertisement.result = ShowResult.Failed;
+        Program.Step("WatchVideo");
+        Assert.False(Program.gui.gos_WatchVideo.activeSelf);
+        Assert.True(Program.gui.gos_Cong.activeSelf);
+        Assert.Equal(ammo, GuiController.gunAmmo);
+
+        Program.LoadLevel();
+        Advertisement.result = ShowResult.Finished;
+        Program.Step("WatchVideo");
+        Assert.Equal(ammo + 30, GuiController.gunAmmo);
+        Assert.False(Program.gui.gos_WatchVideo.activeSelf);
+        Assert.True(Program.gui.gos_Cong.activeSelf);
+
+        Advertisement.ready = false;
+        Program.LoadLevel();
+        Program.Step("Pause");
+        Program.Step("WatchVideo");
+        Assert.True(Program.gui.gos_WatchVideo.activeSelf);
+        Program.Step("wait 2");
+        Advertisement.ready = true;
+        Assert.False(Program.gui.gos_WatchVideo.activeSelf);
     }
 }
