@@ -62,9 +62,12 @@ public static class Program
         gui.timeText = Make("timeText", true).AddComponent<Text>();
         gui.enemiesText = Make("enemiesText", true).AddComponent<Text>();
         gui.bombDefuse = bomb;
-        gui.bombPos = Enumerable.Range(0, 4).Select(i => Make("bombPos" + i, true).transform).ToArray();
+        gui.bombPos = new Transform[4];
         for (int i = 0; i < 4; i++)
+        {
+            gui.bombPos[i] = new GameObject("bombPos" + i).transform;
             gui.bombPos[i].position = new Vector3(i, 0, 0);
+        }
         gui.detonateBackImage = Make("detonateBackImage", true);
         gui.defuseBackImage = Make("defuseBackImage", true);
         gui.startCam = Make("startCam", false);

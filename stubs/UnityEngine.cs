@@ -36,15 +36,13 @@ namespace UnityEngine
         public string tag = "Untagged";
         public readonly Transform transform = new Transform();
         public bool activeSelf { get; private set; } = true;
-        readonly List<Component> components = new List<Component>();
+        internal readonly List<Component> components = new List<Component>();
 
         public GameObject(string name)
         {
             this.name = name;
             Host.objects.Add(this);
         }
-
-        internal IEnumerable<Component> Components { get { return components; } }
 
         public void SetActive(bool value)
         {
@@ -236,7 +234,7 @@ namespace UnityEngine
                 invokes.Remove(call);
                 Call(call.target, call.method);
             }
-            foreach (MonoBehaviour behaviour in Active().SelectMany(o => o.Components).OfType<MonoBehaviour>().ToList())
+            foreach (MonoBehaviour behaviour in Active().SelectMany(o => o.components).OfType<MonoBehaviour>().ToList())
             {
                 if (!behaviour.started)
                 {
