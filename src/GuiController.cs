@@ -666,7 +666,7 @@ public class GuiController : MonoBehaviour
             Time.timeScale = 1;
             ShowOptions options = new ShowOptions();
             options.resultCallback = HandleShowResult;
-            if (Advertisement.IsReady())
+            if (Advertisement.IsReady(zoneId))
             {
                 Debug.Log("My Unity Ad is shown!");
                 Advertisement.Show("rewardedVideo", options);

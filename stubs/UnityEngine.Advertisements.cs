@@ -1,6 +1,7 @@
 // Stand-in for Unity Ads (UnityEngine.Advertisements), which can't be had here. No ad network exists:
-// readiness and the result of a shown ad are two plain settings that a test may change.
+// the ready placements and the result of a shown ad are two plain settings that a test may change.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine.Advertisements
 {
@@ -18,18 +19,19 @@ namespace UnityEngine.Advertisements
 
     public static class Advertisement
     {
-        public static bool ready = true;
+        public static HashSet<string> ready = new HashSet<string> { "rewardedVideo" };
         public static ShowResult result = ShowResult.Finished;
 
-        public static bool IsReady()
+        public static bool IsReady(string placementId)
         {
-            return ready;
+            return ready.Contains(placementId);
         }
 
         public static void Show(string placementId, ShowOptions options)
         {
-            Debug.Log("Unity ad " + placementId + ": " + result);
-            options.resultCallback(result);
+            ShowResult shown = ready.Contains(placementId) ? result : ShowResult.Failed;
+            Debug.Log("Unity ad " + placementId + ": " + shown);
+            options.resultCallback(shown);
         }
     }
 }

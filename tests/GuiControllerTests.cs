@@ -126,13 +126,13 @@ public class GuiControllerTests
         Assert.False(Program.gui.gos_WatchVideo.activeSelf);
         Assert.True(Program.gui.gos_Cong.activeSelf);
 
-        Advertisement.ready = false;
+        Advertisement.ready.Remove("rewardedVideo");
         Program.LoadLevel();
         Program.Step("Pause");
         Program.Step("WatchVideo");
         Assert.True(Program.gui.gos_WatchVideo.activeSelf);
         Program.Step("wait 2");
-        Advertisement.ready = true;
+        Advertisement.ready.Add("rewardedVideo");
         Assert.False(Program.gui.gos_WatchVideo.activeSelf);
     }
 
