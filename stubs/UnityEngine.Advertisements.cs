@@ -29,7 +29,7 @@ namespace UnityEngine.Advertisements
 
         public static void Show(string placementId, ShowOptions options)
         {
-            ShowResult shown = ready.Contains(placementId) ? result : ShowResult.Failed;
+            ShowResult shown = IsReady(placementId) ? result : ShowResult.Failed;
             Debug.Log("Unity ad " + placementId + ": " + shown);
             options.resultCallback(shown);
         }
