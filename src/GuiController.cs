@@ -669,7 +669,7 @@ public class GuiController : MonoBehaviour
             if (Advertisement.IsReady(zoneId))
             {
                 Debug.Log("My Unity Ad is shown!");
-                Advertisement.Show("rewardedVideo", options);
+                Advertisement.Show(zoneId, options);
             }
             else
             {
