@@ -516,22 +516,20 @@ public class GuiController : MonoBehaviour
             missionBonusText.text = MissionComplete.missionCompleteBonus + string.Empty;
             totalScoreText.text = PlayerPrefs.GetInt("TotalCoins") + string.Empty;
 
-            string temp = null;
             // The timer is split into minutes and seconds after truncation to int, so 125.7
             // becomes "02:05"; minutes show two digits, so 615 becomes "10:15".
             int sec = (int)GameController.timeCount % 60;
             int min = (int)GameController.timeCount / 60;
             if (sec < 10)
             {
-                temp = min.ToString("00") + ":0" + sec;
+                timeText.text = min.ToString("00") + ":0" + sec;
             }
 
             else
             {
-                temp = min.ToString("00") + ":" + sec;
+                timeText.text = min.ToString("00") + ":" + sec;
             }
 
-            timeText.text = temp;
             // The colour is only ever set to red here and never restored, so the text stays red
             // once the time has dropped below 10.
             if (GameController.timeCount < 10)
