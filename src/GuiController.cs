@@ -539,7 +539,7 @@ public class GuiController : MonoBehaviour
             {
                 // Counts objects tagged "Flash" and subtracts them from the total, and the result
                 // feeds both the enemy label and the bomb spawn thresholds in the level switch
-                // above; because Update sets the label before this line, the label shows the
+                // above; because the switch runs before this line, the bomb check sees the
                 // previous frame's count.
                 remain = GameController.TotalEnemies - (GameObject.FindGameObjectsWithTag("Flash").Length);
                 enemiesText.text = GameController.TotalEnemies + "/" + remain;
