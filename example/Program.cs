@@ -63,7 +63,7 @@ public static class Program
         gui.enemiesText = Make("enemiesText", true).AddComponent<Text>();
         gui.bombDefuse = bomb;
         gui.bombPos = new Transform[4];
-        for (int i = 0; i < 4; i++)
+        for (int i = 0; i < gui.bombPos.Length; i++)
         {
             gui.bombPos[i] = new GameObject("bombPos" + i).transform;
             gui.bombPos[i].position = new Vector3(i, 0, 0);
